@@ -333,7 +333,10 @@ namespace Astral_Lib_CSharp
 
         private void pd_PrintPage(object sender, PrintPageEventArgs ev)
         {
-            disegnaGrafico(ev.Graphics, true);
+            // Il Graphics della stampante ha VisibleClipBounds vuoti: si disegna su una Bitmap
+            Bitmap bmp = new Bitmap(ev.MarginBounds.Width, ev.MarginBounds.Height);
+            using (Graphics gb = Graphics.FromImage(bmp)) disegnaGrafico(gb, true);
+            ev.Graphics.DrawImage(bmp, ev.MarginBounds);
         }
 
         protected override void Dispose(bool disposing)

@@ -186,33 +186,33 @@ namespace Astral_Lib_CSharp
 				Soggetto s=(Soggetto)e.Node.Tag;
 				
 	
-				Binding b=new Binding("Text",s.nome,null);
+				Binding b=new Binding("Text",s,"nome");
 				txtNome.DataBindings.Clear();
 				txtNome.DataBindings.Add(b);
 				
-				Binding c=new Binding("Text",s.cognome,null);
+				Binding c=new Binding("Text",s,"cognome");
 				txtCognome.DataBindings.Clear();
 				txtCognome.DataBindings.Add(c);
 
 			
-				Binding d=new Binding("Value",s.data,null);
+				Binding d=new Binding("Value",s,"data");
 				dateTimeDataNascita.DataBindings.Clear();
 				dateTimeDataNascita.DataBindings.Add(d);
 
-				Binding e1=new Binding("Text",s.latitudine,null);
+				Binding e1=new Binding("Text",s,"latitudine");
 				txtLatitudine.DataBindings.Clear();
 				txtLatitudine.DataBindings.Add(e1);
 
 
-				Binding f=new Binding("Text",s.longitudine,null);
+				Binding f=new Binding("Text",s,"longitudine");
 				txtLongitudine.DataBindings.Clear();
 				txtLongitudine.DataBindings.Add(f);
 
-				Binding g=new Binding("Text",s.citta,null);
+				Binding g=new Binding("Text",s,"citta");
 				txtBoxcitta.DataBindings.Clear();
 				txtBoxcitta.DataBindings.Add(g);
 
-				Binding h=new Binding("Text",s.fuso,null);
+				Binding h=new Binding("Text",s,"fuso");
 				numericFuso.DataBindings.Clear();
 				numericFuso.DataBindings.Add(h);
 				// necessario affinché non si spacchi il binging tra treenode e form
@@ -350,7 +350,7 @@ namespace Astral_Lib_CSharp
 			string risultato="";
 			double  fuso ,longitudine, latitudine;
 			key=txtBoxcitta.Text.Trim().ToLower();
-			int i=1;
+			int i=0;
 			// Each record is 54 bytes: a 30-byte name followed by three doubles read in the order
 			// fuso, longitudine, latitudine.
 			while(i<(fs.Length/54))
@@ -451,13 +451,13 @@ namespace Astral_Lib_CSharp
 			for(int j=0;j<numeroGiorni;j++)
 			{
 				indice1=0;
-				// The date advances before the calculation, so the first day computed is 2 January
-				// of annoDa and the last is 1 January of annoA.
-				dataCalcolo=dataCalcolo.AddDays(1);
+				// The date advances after the calculation, so the first day computed is 1 January
+				// of annoDa and the last is 31 December.
 				daGiorno=dataCalcolo.Day;
 				daMese=dataCalcolo.Month;
 				daAnno=dataCalcolo.Year;
 				AstralUtils.CalcolaPianeti(daGiorno,daMese,daAnno,daFuso,daMinuti,daLat,daLong,ref dp,ref cp);
+				dataCalcolo=dataCalcolo.AddDays(1);
 				// il calcolo e' stato fatto
 				stringa=new double[cp.Length+dp.Length+1];
 				
