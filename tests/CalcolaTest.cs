@@ -69,13 +69,16 @@ namespace Astral_Lib_CSharp.Tests
 		}
 
 		[Fact]
-		public void Un_clic_scrive_data_e_totale_del_giorno()
+		public void Il_mouse_mostra_la_data_e_un_clic_scrive_data_e_totale_del_giorno()
 		{
 			int[] p = Enumerable.Range(0, 366).Select(i => i % 40).ToArray();
 			GraficoRisultati g = Grafico(p);
 			PictureBox box = Aiuto.Campo<PictureBox>(g, "picBoxGrafico");
 			int k = 300;
-			Aiuto.Chiama(g, "picBoxGrafico_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, (int)((k + 0.5) * box.Width / 365), 300, 0));
+			MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Left, 1, (int)((k + 0.5) * box.Width / 365), 300, 0);
+			Aiuto.Chiama(g, "picBoxGrafico_MouseMove", box, mouse);
+			Assert.Equal(new DateTime(2007, 1, 1).AddDays(k).ToLongDateString(), Aiuto.Campo<ToolStripTextBox>(g, "toolStripTxtData").Text);
+			Aiuto.Chiama(g, "picBoxGrafico_MouseClick", box, mouse);
 			Bitmap disegno = new Bitmap(box.Width, box.Height);
 			box.DrawToBitmap(disegno, new Rectangle(0, 0, box.Width, box.Height));
 			g.Close();
