@@ -147,7 +147,8 @@ namespace Astral_Lib_CSharp
 
             // titolo
             f =new Font("Tahoma",12,FontStyle.Bold);
-            g.DrawString(titolo,f,System.Drawing.Brushes.Black,(this.Width/2)-(g.MeasureString(titolo,f).Width/2),30);
+            g.DrawString(titolo,f,System.Drawing.Brushes.Black,(picture_w/2)-(g.MeasureString(titolo,f).Width/2),30);
+            f.Dispose();
 
              f = new Font("Tahoma",7);
              
@@ -157,11 +158,10 @@ namespace Astral_Lib_CSharp
             // disegno il rettangolo del primo mese
             TimeSpan ts = tmp - dt;
 
-            // The first month's band is always 30 days wide, whatever month dt falls in.
-            g.FillRectangle(Brushes.Coral, 0, picture_h - 20, (30 * dimDay), 20);
+            // Each month's band is as wide as its own days.
+            g.FillRectangle(Brushes.Coral, 0, picture_h - 20, (DateTime.DaysInMonth(tmp.Year, tmp.Month) * dimDay), 20);
             g.DrawString(mesi[tmp.Month - 1], f, System.Drawing.Brushes.SteelBlue, 1, picture_h - 20);
-            g.DrawLine(new Pen(Color.Black),0, picture_h - 20, picture_w, picture_h - 20);
-            int days = 0;
+            g.DrawLine(Pens.Black,0, picture_h - 20, picture_w, picture_h - 20);
 
             int gtemp = ts.Days;
 
@@ -171,8 +171,8 @@ namespace Astral_Lib_CSharp
                 if (tmp.Month != tmp2)
                 {
                     // linee nere di separazione dei mesi, in basso e in alto
-                    g.DrawLine(new Pen(Color.Black), dimDay * gtemp, picture_h - 20, dimDay * gtemp, picture_h);
-                    g.DrawLine(new Pen(Color.Black), dimDay * gtemp, 0, dimDay * gtemp, 20);
+                    g.DrawLine(Pens.Black, dimDay * gtemp, picture_h - 20, dimDay * gtemp, picture_h);
+                    g.DrawLine(Pens.Black, dimDay * gtemp, 0, dimDay * gtemp, 20);
                     
                     // colore alternato in basso a seconda del mese pari o dispari
                     double o = tmp.Month % 2;
@@ -180,24 +180,23 @@ namespace Astral_Lib_CSharp
                     // alternate.
                     if (o == 0)
                     {
-                        g.FillRectangle(System.Drawing.Brushes.BlanchedAlmond, dimDay * gtemp, picture_h - 20, dimDay * (gtemp - days), 20);
+                        g.FillRectangle(System.Drawing.Brushes.BlanchedAlmond, dimDay * gtemp, picture_h - 20, dimDay * DateTime.DaysInMonth(tmp.Year, tmp.Month), 20);
                     }
                     else
                     {
-                        g.FillRectangle(Brushes.Coral, dimDay * gtemp, picture_h - 20, dimDay * (gtemp - days), 20);
+                        g.FillRectangle(Brushes.Coral, dimDay * gtemp, picture_h - 20, dimDay * DateTime.DaysInMonth(tmp.Year, tmp.Month), 20);
                     }
 
                     // scritta in basso, i mesi
                     g.DrawString(mesi[tmp.Month - 1], f, System.Drawing.Brushes.SteelBlue, dimDay * gtemp, picture_h - 20);                
 
-                    // giorno di inizio del mese, per il confronto con il mese successivo
-                    days = gtemp;
                     tmp2 = tmp.Month;
                 }
                 tmp = tmp.AddDays(1);
                 gtemp++;
             }
 
+            f.Dispose();
             f = new System.Drawing.Font("serif", 10);
 
             // disegno grafico...
@@ -205,22 +204,22 @@ namespace Astral_Lib_CSharp
             for(int i=0;i<364;i++)
             {   
                 // disegno il punto blu
-                g.DrawLine(new Pen(Color.Blue), i * dimDay, (picture_h - 1) - (punteggio_tot[i] * dimy), i * dimDay, picture_h -
+                g.DrawLine(Pens.Blue, i * dimDay, (picture_h - 1) - (punteggio_tot[i] * dimy), i * dimDay, picture_h -
                    (punteggio_tot[i] * dimy));
 
                 //Disegno la linea verticale grigia
-                g.DrawLine(new Pen(Color.Gray), dimDay * i, 0, dimDay * i, 10);
+                g.DrawLine(Pens.Gray, dimDay * i, 0, dimDay * i, 10);
 
                 // disegno la linea blu tra due punti
-                g.DrawLine(new Pen(Color.Blue), i * dimDay, (picture_h - 1) - (punteggio_tot[i] * dimy), (1 + i) * dimDay, picture_h -
+                g.DrawLine(Pens.Blue, i * dimDay, (picture_h - 1) - (punteggio_tot[i] * dimy), (1 + i) * dimDay, picture_h -
                   (punteggio_tot[(1 + i)] * dimy));
             }
 
             // se non stampo disegno le righe a seconda di dove è il cursore
             if(!isprinter)
             {
-                g.DrawLine(new Pen(Color.Gray),mouse_x,0,mouse_x,picture_h);
-                g.DrawLine(new Pen(Color.Gray),0,mouse_y,picture_w,mouse_y);
+                g.DrawLine(Pens.Gray,mouse_x,0,mouse_x,picture_h);
+                g.DrawLine(Pens.Gray,0,mouse_y,picture_w,mouse_y);
                
             }
 
@@ -237,10 +236,12 @@ namespace Astral_Lib_CSharp
                 }
             }
 
+            f.Dispose();
             f = new Font("Tahoma", 8, FontStyle.Bold);
 
             // nuova dimensione del font + stampa sopra la data attuale dove si trova il puntatore
             g.DrawString(dp.ToLongDateString().ToUpper() + " (" + ptot + ")", f, Brushes.Green, 5 , 20);
+            f.Dispose();
         }
         #endregion
 
@@ -345,6 +346,7 @@ namespace Astral_Lib_CSharp
             {
                 components.Dispose();
             }
+            if (disposing && g != null) g.Dispose();
             base.Dispose(disposing);
         }
 

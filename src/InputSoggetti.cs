@@ -59,7 +59,7 @@ namespace Astral_Lib_CSharp
 		private System.Windows.Forms.NumericUpDown numericAnno;
 		private System.Windows.Forms.NumericUpDown numericFuso;
 
-		private int[] punti_aspetto={20,26,35,40,45};
+		private int[] punti_aspetto={20,26,35,40,45,50};
 		/// <summary>
 		/// Il contenitore dei soggetti.
 		/// </summary>
@@ -150,9 +150,9 @@ namespace Astral_Lib_CSharp
 		private void button1_Click(object sender, System.EventArgs e)
 		{
 			NewDialog nd=new NewDialog();
-			nd.ShowDialog();
-			// This replaces the current list with N placeholder subjects; whatever was there
-			// before is lost.
+			// Unless the dialog is confirmed the current list stays; else it is replaced with N
+			// placeholder subjects.
+			if(nd.ShowDialog()!=DialogResult.OK){return;}
 			N=nd.numeroSoggetti;
 			arraySoggetti=new ArrayList();
 			
@@ -223,9 +223,9 @@ namespace Astral_Lib_CSharp
 			else
 			{
 
-				// For a detail node the parent subject node is kept, so Memorizza always works on
-				// a node whose Tag is a Soggetto.
-				selectedNode = e.Node.Parent;
+				// For a detail node its parent subject is shown and kept, so Memorizza always works on
+				// the Soggetto whose data the fields show.
+				tree_soggetti_AfterSelect(sender,new TreeViewEventArgs(e.Node.Parent));
 			}
 
 		}
@@ -233,12 +233,18 @@ namespace Astral_Lib_CSharp
 		
 		private void buttonSalva_Click(object sender, System.EventArgs e)
 		{
+			// The numbers are parsed first, so a non-numeric latitude or longitude changes nothing.
+			double latitudine,longitudine;
+			if(!Double.TryParse(txtLatitudine.Text,out latitudine)||!Double.TryParse(txtLongitudine.Text,out longitudine))
+			{
+				MessageBox.Show("Latitudine o longitudine non valida");
+				return;
+			}
 			// necessario per mantenere il beniding ai TreeNode con i controlli sulla form
 			txtNome.DataBindings["Text"].WriteValue();
 			
 			// selectedNode is set only in tree_soggetti_AfterSelect, so a node must have been
-			// selected first. The tree text changes before the numbers are parsed; a non-numeric
-			// latitude throws after nome, cognome and data have already been stored.
+			// selected first.
 			selectedNode.Text=txtNome.Text+" "+txtCognome.Text;
 			selectedNode.Nodes["data"].Text="Data di nascita : "+dateTimeDataNascita.Value.ToShortDateString();
 			selectedNode.Nodes["latitudine"].Text="latitudine : "+txtLatitudine.Text;
@@ -250,8 +256,8 @@ namespace Astral_Lib_CSharp
 			s.nome=txtNome.Text;
 			s.cognome=txtCognome.Text;
 			s.data=dateTimeDataNascita.Value;
-			s.latitudine=Convert.ToDouble(txtLatitudine.Text);
-			s.longitudine=Convert.ToDouble(txtLongitudine.Text);
+			s.latitudine=latitudine;
+			s.longitudine=longitudine;
 			s.citta=txtBoxcitta.Text;
 			s.fuso=Convert.ToDouble(numericFuso.Value);
 			
@@ -284,9 +290,8 @@ namespace Astral_Lib_CSharp
 			if (openFileDialog1.ShowDialog()==DialogResult.OK)
 			{
 				SoggettiXML lxml=null;
-				// The list is cleared before reading, so an invalid file leaves it empty while the
-				// controls below are still enabled.
-				arraySoggetti.Clear();
+				// The list is replaced and the controls below are enabled only when the file is
+				// valid; an invalid file leaves everything as it was.
 				
 				XmlSerializer ser=new XmlSerializer(typeof(SoggettiXML));
 				FileStream reader=new FileStream(openFileDialog1.FileName,FileMode.Open);
@@ -302,6 +307,7 @@ namespace Astral_Lib_CSharp
 				
 				if (lxml!=null)
 				{
+					arraySoggetti.Clear();
 					foreach(SoggettoXML soggetto in lxml.soggetti)
 					{
 						// A missing city element comes back as null; the Soggetto always gets an
@@ -321,14 +327,14 @@ namespace Astral_Lib_CSharp
 					// comboProfili_SelectedIndexChanged.
 					comboProfili.Text=lxml.profilo;
 					
+					// abilitazioni
+					tree_soggetti.Enabled=true;
+					groupBox2.Enabled=true;
+					groupBox1.Enabled=true;
+					btSalva.Enabled=true;
+					btCalcola.Enabled=true;
+					tree_soggetti.Select();
 				}
-				// abilitazioni
-				tree_soggetti.Enabled=true;
-				groupBox2.Enabled=true;
-				groupBox1.Enabled=true;
-				btSalva.Enabled=true;
-				btCalcola.Enabled=true;
-				tree_soggetti.Select();
 
 			}
 		}
@@ -495,6 +501,7 @@ namespace Astral_Lib_CSharp
 					// elaboro pianeti per pianeti il risultato
 					//per ogni pianeta
 					stringa=(double[])arrayGiorno[i];
+					aspettiTrovati=0;
 					// base 3 il primo pianeta soltanto delle 34
 					// base2 il secondo pianeta soltanto delle 34
 					// qui calcolo le combinazioni tra pianeti
@@ -524,6 +531,7 @@ namespace Astral_Lib_CSharp
 								// The first aspect in list order that matches ends the search.
 								if(diff<=parametri[supp].tolleranza)
 								{
+									aspettiTrovati++;
 									os.punteggio[i]+=parametri[supp].peso;
 									if(diff<=parametri[supp].tolleranza/2){os.punteggio[i]+=parametri[supp].mezzo;}
 									if(diff<=parametri[supp].tolleranza/4){os.punteggio[i]+=parametri[supp].quarto;}
@@ -594,7 +602,7 @@ namespace Astral_Lib_CSharp
 				ParamXML paramxml=(ParamXML) ser.Deserialize(fs);
 				fs.Close();
 				// The profile replaces both arrays as a whole; scoring reads parametri[0..9] and
-				// punti_aspetto[0..4], so the file must supply at least that many entries.
+				// punti_aspetto[0..5], so the file must supply at least that many entries.
 				parametri=paramxml.parametri;
 				punti_aspetto=paramxml.punti;
 			}

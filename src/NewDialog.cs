@@ -25,7 +25,7 @@ namespace Astral_Lib_CSharp
 		private void btOK_Click(object sender, System.EventArgs e)
 		{
 			numeroSoggetti=(int)numericSoggetti.Value;
-			Close();
+			DialogResult=DialogResult.OK;
 		}
 
 		#region Windows Form Designer generated code

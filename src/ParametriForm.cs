@@ -94,6 +94,7 @@ namespace Astral_Lib_CSharp
 			this.gridPunti.Columns.Add("aspetti5", "5 aspetti");
 			this.gridPunti.Columns.Add("aspetti6", "6 aspetti");
 			this.gridPunti.Columns.Add("aspetti7", "7 aspetti");
+			this.gridPunti.Columns.Add("aspettiOltre7", "Oltre 7 aspetti");
 			this.gridPunti.Location = new System.Drawing.Point(12, 324);
 			this.gridPunti.Name = "gridPunti";
 			this.gridPunti.RowHeadersVisible = false;

@@ -59,6 +59,10 @@ namespace Astral_Lib_CSharp.Tests
 			int[] primo = Totali(form);
 			Assert.Equal(165, Array.IndexOf(primo, primo.Max()));
 			Assert.Equal(primo, Totali(form));
+
+			// a pesi nulli resta il punto per gli aspetti: nel giorno di nascita sono più di 7
+			foreach (ParametroPianeta p in form.parametri) p.peso = p.mezzo = p.quarto = p.aspetto_020 = 0;
+			Assert.Equal(Aiuto.Campo<int[]>(form, "punti_aspetto")[5], Totali(form)[165]);
 		}
 
 		static GraficoRisultati Grafico(int[] punteggio)

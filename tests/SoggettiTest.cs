@@ -33,6 +33,11 @@ namespace Astral_Lib_CSharp.Tests
 			Assert.Equal(new[] { "Nome 0 Cognome 0", "Nome 1 Cognome 1", "Nome 2 Cognome 2" }, Nodi(form));
 			Assert.True(Aiuto.Campo<GroupBox>(form, "groupBox1").Enabled);
 			Assert.True(Aiuto.Campo<Button>(form, "btCalcola").Enabled);
+
+			// annullato il dialogo, la lista resta
+			Aiuto.Rispondi(f => { if (!(f is NewDialog)) return false; f.Close(); return true; });
+			Aiuto.Clic(form, "button1_Click");
+			Assert.Equal(3, Nodi(form).Length);
 		}
 
 		[Fact]
@@ -59,6 +64,29 @@ namespace Astral_Lib_CSharp.Tests
 		}
 
 		[Fact]
+		public void Memorizza_da_un_dettaglio_e_con_numeri_non_validi()
+		{
+			InputSoggetti form = Nuovo(2);
+			TreeView tree = Aiuto.Campo<TreeView>(form, "tree_soggetti");
+			Aiuto.Chiama(form, "tree_soggetti_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes[1].Nodes[0]));
+			TextBox nome = Aiuto.Campo<TextBox>(form, "txtNome");
+			Assert.Equal("Nome 1", nome.Text);
+			nome.Text = "Mario";
+			Aiuto.Clic(form, "buttonSalva_Click");
+			Assert.Equal("Mario Cognome 1", tree.Nodes[1].Text);
+			Assert.Equal("Nome 0", ((Soggetto)form.arraySoggetti[0]).nome);
+
+			Aiuto.Campo<TextBox>(form, "txtCognome").Text = "Verdi";
+			Aiuto.Campo<TextBox>(form, "txtLatitudine").Text = "nord";
+			string[] testo = new string[1];
+			Aiuto.Rispondi(Aiuto.MessageBox("OK", testo));
+			Aiuto.Clic(form, "buttonSalva_Click");
+			Assert.Equal("Latitudine o longitudine non valida", testo[0]);
+			Assert.Equal("Mario Cognome 1", tree.Nodes[1].Text);
+			Assert.Equal("Cognome 1", ((Soggetto)form.arraySoggetti[1]).cognome);
+		}
+
+		[Fact]
 		public void Salva_e_Carica_riportano_soggetti_titolo_anno_e_profilo()
 		{
 			InputSoggetti form = Nuovo(2);
@@ -82,16 +110,21 @@ namespace Astral_Lib_CSharp.Tests
 		}
 
 		[Fact]
-		public void Carica_di_un_file_non_valido_lo_dice()
+		public void Carica_di_un_file_non_valido_lo_dice_e_lascia_tutto_com_era()
 		{
-			InputSoggetti form = Aiuto.Principale();
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, "non sono soggetti");
-			string[] testo = new string[1];
-			Aiuto.Rispondi(Aiuto.File("Open", "Open", file), Aiuto.MessageBox("OK", testo));
-			Aiuto.Clic(form, "button3_Click");
-			Assert.StartsWith("File dei soggetti non valido", testo[0]);
-			Assert.Empty(form.arraySoggetti);
+			foreach (InputSoggetti form in new[] { Aiuto.Principale(), Nuovo(2) })
+			{
+				int soggetti = form.arraySoggetti.Count;
+				bool abilitato = Aiuto.Campo<GroupBox>(form, "groupBox1").Enabled;
+				string[] testo = new string[1];
+				Aiuto.Rispondi(Aiuto.File("Open", "Open", file), Aiuto.MessageBox("OK", testo));
+				Aiuto.Clic(form, "button3_Click");
+				Assert.StartsWith("File dei soggetti non valido", testo[0]);
+				Assert.Equal(soggetti, form.arraySoggetti.Count);
+				Assert.Equal(abilitato, Aiuto.Campo<GroupBox>(form, "groupBox1").Enabled);
+			}
 		}
 	}
 }
