@@ -38,7 +38,7 @@ namespace Astral_Lib_CSharp
 		private System.Windows.Forms.Label label6;
 		private System.Windows.Forms.DateTimePicker dateTimeDataNascita;
 		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.Button buttonSalva;
+		private System.Windows.Forms.Button btMemorizza;
 		private System.Windows.Forms.Button btSalva;
 		private System.Windows.Forms.Button btCarica;
 		private System.Windows.Forms.Label label8;
@@ -147,7 +147,7 @@ namespace Astral_Lib_CSharp
 
 		}
 		
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btNuovo_Click(object sender, System.EventArgs e)
 		{
 			NewDialog nd=new NewDialog();
 			// Unless the dialog is confirmed the current list stays; else it is replaced with N
@@ -231,7 +231,7 @@ namespace Astral_Lib_CSharp
 		}
 
 		
-		private void buttonSalva_Click(object sender, System.EventArgs e)
+		private void btMemorizza_Click(object sender, System.EventArgs e)
 		{
 			// The numbers are parsed first, so a non-numeric latitude or longitude changes nothing.
 			double latitudine,longitudine;
@@ -266,7 +266,7 @@ namespace Astral_Lib_CSharp
 		
 
 
-		private void button2_Click(object sender, System.EventArgs e)
+		private void btSalva_Click(object sender, System.EventArgs e)
 		{
 			SaveFileDialog saveFileDialog1=new SaveFileDialog();
 			saveFileDialog1.Filter="Soggetti (*.txt)|*.txt|Tutti i files (*.*)|*.*";
@@ -283,7 +283,7 @@ namespace Astral_Lib_CSharp
 
 		}
 
-		private void button3_Click(object sender, System.EventArgs e)
+		private void btCarica_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openFileDialog1=new OpenFileDialog();
 			openFileDialog1.Filter="Soggetti (*.txt)|*.txt|Tutti i files (*.*)|*.*";
@@ -682,7 +682,7 @@ namespace Astral_Lib_CSharp
 			this.btnCerca = new System.Windows.Forms.Button();
 			this.label8 = new System.Windows.Forms.Label();
 			this.txtBoxcitta = new System.Windows.Forms.TextBox();
-			this.buttonSalva = new System.Windows.Forms.Button();
+			this.btMemorizza = new System.Windows.Forms.Button();
 			this.btSalva = new System.Windows.Forms.Button();
 			this.btCarica = new System.Windows.Forms.Button();
 			this.btCalcola = new System.Windows.Forms.Button();
@@ -731,7 +731,7 @@ namespace Astral_Lib_CSharp
 			this.btNuovo.TabIndex = 1;
 			this.btNuovo.Text = "Nuovo...";
 			this.btNuovo.UseVisualStyleBackColor = true;
-			this.btNuovo.Click += new System.EventHandler(this.button1_Click);
+			this.btNuovo.Click += new System.EventHandler(this.btNuovo_Click);
 			// 
 			// txtNome
 			// 
@@ -836,7 +836,7 @@ namespace Astral_Lib_CSharp
 			this.groupBox1.Controls.Add(this.txtCognome);
 			this.groupBox1.Controls.Add(this.txtLatitudine);
 			this.groupBox1.Controls.Add(this.txtNome);
-			this.groupBox1.Controls.Add(this.buttonSalva);
+			this.groupBox1.Controls.Add(this.btMemorizza);
 			this.groupBox1.Controls.Add(this.label6);
 			this.groupBox1.Controls.Add(this.txtLongitudine);
 			this.groupBox1.Controls.Add(this.label5);
@@ -886,15 +886,15 @@ namespace Astral_Lib_CSharp
 			this.txtBoxcitta.Size = new System.Drawing.Size(221, 22);
 			this.txtBoxcitta.TabIndex = 3;
 			// 
-			// buttonSalva
+			// btMemorizza
 			// 
-			this.buttonSalva.Location = new System.Drawing.Point(226, 280);
-			this.buttonSalva.Name = "buttonSalva";
-			this.buttonSalva.Size = new System.Drawing.Size(88, 26);
-			this.buttonSalva.TabIndex = 8;
-			this.buttonSalva.Text = "Memorizza";
-			this.buttonSalva.UseVisualStyleBackColor = true;
-			this.buttonSalva.Click += new System.EventHandler(this.buttonSalva_Click);
+			this.btMemorizza.Location = new System.Drawing.Point(226, 280);
+			this.btMemorizza.Name = "btMemorizza";
+			this.btMemorizza.Size = new System.Drawing.Size(88, 26);
+			this.btMemorizza.TabIndex = 8;
+			this.btMemorizza.Text = "Memorizza";
+			this.btMemorizza.UseVisualStyleBackColor = true;
+			this.btMemorizza.Click += new System.EventHandler(this.btMemorizza_Click);
 			// 
 			// btSalva
 			// 
@@ -907,7 +907,7 @@ namespace Astral_Lib_CSharp
 			this.btSalva.TabIndex = 16;
 			this.btSalva.Text = "Salva...";
 			this.btSalva.UseVisualStyleBackColor = true;
-			this.btSalva.Click += new System.EventHandler(this.button2_Click);
+			this.btSalva.Click += new System.EventHandler(this.btSalva_Click);
 			// 
 			// btCarica
 			// 
@@ -919,7 +919,7 @@ namespace Astral_Lib_CSharp
 			this.btCarica.TabIndex = 17;
 			this.btCarica.Text = "Carica...";
 			this.btCarica.UseVisualStyleBackColor = true;
-			this.btCarica.Click += new System.EventHandler(this.button3_Click);
+			this.btCarica.Click += new System.EventHandler(this.btCarica_Click);
 			// 
 			// btCalcola
 			// 

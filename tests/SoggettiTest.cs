@@ -17,7 +17,7 @@ namespace Astral_Lib_CSharp.Tests
 				((NumericUpDown)Aiuto.Trova(f, c => c is NumericUpDown)).Value = n;
 				return Aiuto.Premi(f, "OK");
 			});
-			Aiuto.Clic(form, "button1_Click");
+			Aiuto.Clic(form, "btNuovo_Click");
 			return form;
 		}
 
@@ -36,7 +36,7 @@ namespace Astral_Lib_CSharp.Tests
 
 			// annullato il dialogo, la lista resta
 			Aiuto.Rispondi(f => { if (!(f is NewDialog)) return false; f.Close(); return true; });
-			Aiuto.Clic(form, "button1_Click");
+			Aiuto.Clic(form, "btNuovo_Click");
 			Assert.Equal(3, Nodi(form).Length);
 		}
 
@@ -53,7 +53,7 @@ namespace Astral_Lib_CSharp.Tests
 			nome.Text = "Mario";
 			Aiuto.Campo<TextBox>(form, "txtLatitudine").Text = (41.9).ToString();
 			Aiuto.Campo<NumericUpDown>(form, "numericFuso").Value = 2;
-			Aiuto.Clic(form, "buttonSalva_Click");
+			Aiuto.Clic(form, "btMemorizza_Click");
 
 			Soggetto s = (Soggetto)form.arraySoggetti[1];
 			Assert.Equal("Mario", s.nome);
@@ -72,7 +72,7 @@ namespace Astral_Lib_CSharp.Tests
 			TextBox nome = Aiuto.Campo<TextBox>(form, "txtNome");
 			Assert.Equal("Nome 1", nome.Text);
 			nome.Text = "Mario";
-			Aiuto.Clic(form, "buttonSalva_Click");
+			Aiuto.Clic(form, "btMemorizza_Click");
 			Assert.Equal("Mario Cognome 1", tree.Nodes[1].Text);
 			Assert.Equal("Nome 0", ((Soggetto)form.arraySoggetti[0]).nome);
 
@@ -80,7 +80,7 @@ namespace Astral_Lib_CSharp.Tests
 			Aiuto.Campo<TextBox>(form, "txtLatitudine").Text = "nord";
 			string[] testo = new string[1];
 			Aiuto.Rispondi(Aiuto.MessageBox("OK", testo));
-			Aiuto.Clic(form, "buttonSalva_Click");
+			Aiuto.Clic(form, "btMemorizza_Click");
 			Assert.Equal("Latitudine o longitudine non valida", testo[0]);
 			Assert.Equal("Mario Cognome 1", tree.Nodes[1].Text);
 			Assert.Equal("Cognome 1", ((Soggetto)form.arraySoggetti[1]).cognome);
@@ -96,11 +96,11 @@ namespace Astral_Lib_CSharp.Tests
 			Aiuto.Campo<ComboBox>(form, "comboProfili").Text = "Profilo_2.dat";
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
 			Aiuto.Rispondi(Aiuto.File("Save As", "Save", file));
-			Aiuto.Clic(form, "button2_Click");
+			Aiuto.Clic(form, "btSalva_Click");
 
 			InputSoggetti letto = Aiuto.Principale();
 			Aiuto.Rispondi(Aiuto.File("Open", "Open", file));
-			Aiuto.Clic(letto, "button3_Click");
+			Aiuto.Clic(letto, "btCarica_Click");
 			Assert.Equal(Nodi(form), Nodi(letto));
 			Assert.Equal("Roma", ((Soggetto)letto.arraySoggetti[1]).citta);
 			Assert.Equal("Prova", Aiuto.Campo<TextBox>(letto, "txtTitolo").Text);
@@ -120,7 +120,7 @@ namespace Astral_Lib_CSharp.Tests
 				bool abilitato = Aiuto.Campo<GroupBox>(form, "groupBox1").Enabled;
 				string[] testo = new string[1];
 				Aiuto.Rispondi(Aiuto.File("Open", "Open", file), Aiuto.MessageBox("OK", testo));
-				Aiuto.Clic(form, "button3_Click");
+				Aiuto.Clic(form, "btCarica_Click");
 				Assert.StartsWith("File dei soggetti non valido", testo[0]);
 				Assert.Equal(soggetti, form.arraySoggetti.Count);
 				Assert.Equal(abilitato, Aiuto.Campo<GroupBox>(form, "groupBox1").Enabled);
