@@ -273,7 +273,7 @@ namespace Astral_Lib_CSharp
 			if(saveFileDialog1.ShowDialog()==DialogResult.OK)
 			{
 				// The saved range always runs from the chosen year to the next one.
-				SoggettiXML sxml=new SoggettiXML(arraySoggetti,txtTitolo.Text,(short)Convert.ToInt16(numericAnno.Value),(short)Convert.ToInt16(numericAnno.Value+1),comboProfili.Text);
+				SoggettiXML sxml=new SoggettiXML(arraySoggetti,txtTitolo.Text,Convert.ToInt16(numericAnno.Value),Convert.ToInt16(numericAnno.Value+1),comboProfili.Text);
 				XmlSerializer serXML=new XmlSerializer(typeof(SoggettiXML));
 				TextWriter w=new StreamWriter(saveFileDialog1.FileName);
 				serXML.Serialize(w,sxml);
@@ -301,7 +301,7 @@ namespace Astral_Lib_CSharp
 				}
 				catch(InvalidOperationException ex)
 				{
-				  MessageBox.Show("File dei soggetti non valido :"+ex.Message.ToString());
+				  MessageBox.Show("File dei soggetti non valido :"+ex.Message);
 				}
 				reader.Close();
 				
@@ -320,7 +320,7 @@ namespace Astral_Lib_CSharp
 					// A missing year deserializes to 0 and falls back to 2007, the same default as
 					// the designer.
 					if(lxml.daAnno==0){numericAnno.Value=2007;}
-					else{numericAnno.Value=Convert.ToInt16(lxml.daAnno.ToString());}
+					else{numericAnno.Value=lxml.daAnno;}
 					
 					
 					// Setting Text also loads the saved profile through
@@ -470,13 +470,11 @@ namespace Astral_Lib_CSharp
 				// Layout of stringa: dp fills slots 0-20, cp fills 21-33, and slot 34 stays 0.
 				foreach(double d in dp)
 				{
-					double d1h=(double)d;
-					stringa[indice1++]=d1h;
+					stringa[indice1++]=d;
 				}
 				foreach(double c in cp)
 				{
-					double c1h=(double)c;
-					stringa[indice1++]=c1h;
+					stringa[indice1++]=c;
 				}
 				arrayGiorno.Add(stringa);
 			}
@@ -490,7 +488,6 @@ namespace Astral_Lib_CSharp
 			double[,] internArray=new double[34,34];
 			// $arrayRisultati conterra i risultati in forma costante
 			ArrayList arrayRisultati=new ArrayList();
-			Bitmap onebyonechart=new Bitmap(365,100);
 			foreach(Soggetto os in arraySoggetti)
 			{
 				
@@ -521,10 +518,9 @@ namespace Astral_Lib_CSharp
 					{
 						for(int supp=qp;supp<10;supp++)
 						{
-							foreach(double o in aspetti)
+							foreach(double aspetto in aspetti)
 							{
-								double option=(double)o;
-								diff=Math.Abs(internArray[qp,supp]-option);
+								diff=Math.Abs(internArray[qp,supp]-aspetto);
 								// Tolerance and points come from the transit planet's parameters,
 								// parametri[supp]. Example with tolleranza 6: diff 1 adds peso,
 								// mezzo and quarto (1 <= 1.5); diff 0.1 adds aspetto_020 as well.
