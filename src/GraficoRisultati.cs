@@ -152,48 +152,45 @@ namespace Astral_Lib_CSharp
 
              f = new Font("Tahoma",7);
              
-            DateTime tmp = dt;
-            int tmp2 = tmp.Month;
+            DateTime giorno = dt;
+            int mese = giorno.Month;
 
             // disegno il rettangolo del primo mese
-            TimeSpan ts = tmp - dt;
-
             // Each month's band is as wide as its own days.
-            g.FillRectangle(Brushes.Coral, 0, picture_h - 20, (DateTime.DaysInMonth(tmp.Year, tmp.Month) * dimDay), 20);
-            g.DrawString(mesi[tmp.Month - 1], f, System.Drawing.Brushes.SteelBlue, 1, picture_h - 20);
+            g.FillRectangle(Brushes.Coral, 0, picture_h - 20, (DateTime.DaysInMonth(giorno.Year, giorno.Month) * dimDay), 20);
+            g.DrawString(mesi[giorno.Month - 1], f, System.Drawing.Brushes.SteelBlue, 1, picture_h - 20);
             g.DrawLine(Pens.Black,0, picture_h - 20, picture_w, picture_h - 20);
 
-            int gtemp = ts.Days;
+            int indiceGiorno = 0;
 
             // disegno linee e scrivo i mesi nella parte bassa del grafico... rettangolo
-            while (tmp < dt.AddDays(365))
+            while (giorno < dt.AddDays(365))
             {
-                if (tmp.Month != tmp2)
+                if (giorno.Month != mese)
                 {
                     // linee nere di separazione dei mesi, in basso e in alto
-                    g.DrawLine(Pens.Black, dimDay * gtemp, picture_h - 20, dimDay * gtemp, picture_h);
-                    g.DrawLine(Pens.Black, dimDay * gtemp, 0, dimDay * gtemp, 20);
+                    g.DrawLine(Pens.Black, dimDay * indiceGiorno, picture_h - 20, dimDay * indiceGiorno, picture_h);
+                    g.DrawLine(Pens.Black, dimDay * indiceGiorno, 0, dimDay * indiceGiorno, 20);
                     
                     // colore alternato in basso a seconda del mese pari o dispari
-                    double o = tmp.Month % 2;
                     // Even months get BlanchedAlmond and odd months Coral, so neighbouring months
                     // alternate.
-                    if (o == 0)
+                    if (giorno.Month % 2 == 0)
                     {
-                        g.FillRectangle(System.Drawing.Brushes.BlanchedAlmond, dimDay * gtemp, picture_h - 20, dimDay * DateTime.DaysInMonth(tmp.Year, tmp.Month), 20);
+                        g.FillRectangle(System.Drawing.Brushes.BlanchedAlmond, dimDay * indiceGiorno, picture_h - 20, dimDay * DateTime.DaysInMonth(giorno.Year, giorno.Month), 20);
                     }
                     else
                     {
-                        g.FillRectangle(Brushes.Coral, dimDay * gtemp, picture_h - 20, dimDay * DateTime.DaysInMonth(tmp.Year, tmp.Month), 20);
+                        g.FillRectangle(Brushes.Coral, dimDay * indiceGiorno, picture_h - 20, dimDay * DateTime.DaysInMonth(giorno.Year, giorno.Month), 20);
                     }
 
                     // scritta in basso, i mesi
-                    g.DrawString(mesi[tmp.Month - 1], f, System.Drawing.Brushes.SteelBlue, dimDay * gtemp, picture_h - 20);                
+                    g.DrawString(mesi[giorno.Month - 1], f, System.Drawing.Brushes.SteelBlue, dimDay * indiceGiorno, picture_h - 20);                
 
-                    tmp2 = tmp.Month;
+                    mese = giorno.Month;
                 }
-                tmp = tmp.AddDays(1);
-                gtemp++;
+                giorno = giorno.AddDays(1);
+                indiceGiorno++;
             }
 
             f.Dispose();
@@ -248,9 +245,7 @@ namespace Astral_Lib_CSharp
         #region Eventi
         private void picBoxGrafico_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {   
-            Graphics g = e.Graphics;
-
-            disegnaGrafico(g, false);
+            disegnaGrafico(e.Graphics, false);
         }
         
         private void picBoxGrafico_Resize(object sender, System.EventArgs e)
@@ -266,12 +261,10 @@ namespace Astral_Lib_CSharp
         private void picBoxGrafico_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
           
-            int l = picBoxGrafico.Width;
-
             float dimx;
 
             // dimensione della larghezza del grafico diviso 365 giorni
-            dimx = (float)(l / 365d);
+            dimx = (float)(picBoxGrafico.Width / 365d);
             
             mouse_x = e.X;
             mouse_y = e.Y;
@@ -328,7 +321,7 @@ namespace Astral_Lib_CSharp
             catch (Exception ex)
             {
                 // Any failure from the dialog or the print job ends here and is shown to the user.
-                MessageBox.Show("Errore di stampa :" + ex.Message.ToString());
+                MessageBox.Show("Errore di stampa :" + ex.Message);
             }
         }
 
